@@ -21,6 +21,11 @@ public class robo_animationCheck_free : MonoBehaviour
 
 	public virtual void OnGUI ()
 	{
+		CategoryView ("Loops", loops, 10);
+		CategoryView ("Combos", combos, 170);
+		CategoryView ("Kick", kick, 330);
+		CategoryView ("Punch", punch, 490);
+		CategoryView ("Rest", rest, 650);
 	}
 
 	/// <summary>
@@ -36,13 +41,12 @@ public class robo_animationCheck_free : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Cross-fades to the chosen clip, yields each frame while anim is not null, then fades back to
-	/// loop_idle.
+	/// Cross-fades to the chosen clip, yields each frame while it plays, then fades back to loop_idle.
 	/// </summary>
 	public virtual IEnumerator GoAnim (string nme)
 	{
 		anim.CrossFade (nme);
-		while ((object)anim != null)
+		while (anim.isPlaying)
 			yield return null;
 		anim.CrossFade ("loop_idle");
 	}
