@@ -64,7 +64,6 @@ public class JavaPauser : MonoBehaviour
 						StartCoroutine (psWait ());
 						FPSInputController1.enabled = true;
 						MouseLook1.enabled = true;
-						CharacterMotor1.enabled = true;
 						MouseLook1_2.enabled = true;
 						CharacterMotor1.enabled = true;
 						FPSInputController2.enabled = true;
