@@ -32,9 +32,9 @@ public class robo_animationCheck_free : MonoBehaviour
 	/// Draws a titled column of 150-wide buttons at x. Row k sits at y = 35 + 25k, so the third
 	/// button is at y 85.
 	/// </summary>
-	public virtual void CategoryView (string nme, string[] cat, int x)
+	public virtual void CategoryView (string name, string[] cat, int x)
 	{
-		GUI.Box (new Rect (x, 10, 150, 25), nme);
+		GUI.Box (new Rect (x, 10, 150, 25), name);
 		for (int k = 0; k < cat.Length; k++)
 			if (GUI.Button (new Rect (x, 35 + 25 * k, 150, 25), cat [k]))
 				StartCoroutine (GoAnim (cat [k]));
@@ -43,9 +43,9 @@ public class robo_animationCheck_free : MonoBehaviour
 	/// <summary>
 	/// Cross-fades to the chosen clip, yields each frame while it plays, then fades back to loop_idle.
 	/// </summary>
-	public virtual IEnumerator GoAnim (string nme)
+	public virtual IEnumerator GoAnim (string name)
 	{
-		anim.CrossFade (nme);
+		anim.CrossFade (name);
 		while (anim.isPlaying)
 			yield return null;
 		anim.CrossFade ("loop_idle");
